@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using UnityEngine;
 
-// Does the engine's part: one Update a second.
 public class Program {
 	public static GameObject[] LoadScene(int count) {
 		GameObject[] scene = new GameObject[count + 1];

@@ -22,6 +22,8 @@ public class NavigatorControl : MonoBehaviour {
 			return;
 		}
 		run = true;
+		timer = 0;
+		(failNavigator.GetComponent("ORNavigation") as ORNavigation).Stop();
 		// Integer Range excludes the max: 0..Length-1.
 		int idx = UnityEngine.Random.Range(0,navigators.Length);
 		ORNavigation nav = navigators[idx].GetComponent("ORNavigation") as ORNavigation;

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what this project calls.
+// Stand-in for the Unity engine.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -23,7 +23,7 @@ namespace UnityEngine {
 		}
 
 		public void SendMessage(string methodName) {
-			components.ForEach(c => c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(c, null));
+			components.ForEach(c => c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(c, null));
 		}
 	}
 

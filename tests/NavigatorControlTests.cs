@@ -17,5 +17,7 @@ public class NavigatorControlTests {
 		Assert.NotSame(first, Assert.Single(Playing(scene)));
 		control.Stop();
 		Assert.Same(scene[0], Assert.Single(Playing(scene)));
+		control.Play();
+		Assert.DoesNotContain(scene[0], Playing(scene));
 	}
 }
