@@ -61,10 +61,10 @@ public class NavigatorControl : MonoBehaviour {
 				GameObject nextNavigator = navigators[idx];
 
 				ORNavigation currentNavigation =  oldNavigator.GetComponent("ORNavigation") as ORNavigation;
-				ORNavigation nextnavigation =  nextNavigator.GetComponent("ORNavigation") as ORNavigation;
+				ORNavigation nextNavigation =  nextNavigator.GetComponent("ORNavigation") as ORNavigation;
 				
 				currentNavigation.Stop ();
-				nextnavigation.Play();
+				nextNavigation.Play();
 				currentActiveIndex = idx;
 				// This frame's deltaTime is still added below.
 				timer = 0;
